@@ -250,10 +250,8 @@ namespace PelvaDex
                     {
                         FI = new FileInfo(CurrentCol);
                         this.Show++;
-                        // Only the collection at position Col.Length − 1 in the Show count is
-                        // opened automatically, which is the second-to-last file found. With a
-                        // single file, Show becomes 1 and never equals 0, so nothing is opened.
-                        if (this.Show == Col.Length - 1)
+                        // The last collection found is opened automatically.
+                        if (this.Show == Col.Length)
                         {
                             ShowCollection(FI.Name, FI.CreationTime, true);
                         }
@@ -341,17 +339,15 @@ namespace PelvaDex
         void panelControl1_MouseWheel(object sender, MouseEventArgs e)
         {
            
-            if (e.Delta > 0)
+            if (e.Delta > 0 && hScrollBar1.Value - 128 >= hScrollBar1.Minimum)
             {
 
                 ScrollEventArgs sc = new ScrollEventArgs(ScrollEventType.SmallDecrement, hScrollBar1.Value - 128);
                  hScrollBar1_Scroll(null,sc);
-                 // Value is set after the handler has run. If the new value falls outside Minimum
-                 // to Maximum, the setter throws ArgumentOutOfRangeException, for example when
-                 // scrolling back past 0.
+                 // Value is set after the handler has run. Past either end the wheel does nothing.
                  hScrollBar1.Value -= 128;
             }
-            if (e.Delta < 0)
+            if (e.Delta < 0 && hScrollBar1.Value + 128 <= hScrollBar1.Maximum - hScrollBar1.LargeChange)
             {
                 ScrollEventArgs sc = new ScrollEventArgs(ScrollEventType.SmallIncrement, hScrollBar1.Value + 128);
                 hScrollBar1_Scroll(null, sc);
@@ -914,10 +910,9 @@ namespace PelvaDex
                             Bitmap BMP1 = new Bitmap(BMP, 100, 100);
                             // The thumbnail is saved to a temporary file only to learn its byte
                             // length for the length prefix, and then saved again straight into the
-                            // data stream. The two saves have to give the same size. Note that the
-                            // temporary file is saved in the Bitmap's default PNG format, while
-                            // the stream gets JPEG.
-                            BMP1.Save(Application.CommonAppDataPath + "\\Collections\\" + "Temp" + CollectionName);
+                            // data stream. The two saves have to give the same size, so both are
+                            // JPEG.
+                            using (FileStream Temp = new FileStream(Application.CommonAppDataPath + "\\Collections\\" + "Temp" + CollectionName, FileMode.Create)) BMP1.Save(Temp, System.Drawing.Imaging.ImageFormat.Jpeg);
                             FileInfo FS2 = new FileInfo(Application.CommonAppDataPath + "\\Collections\\" + "Temp" + CollectionName);
                             Primitive = Convert.ToUInt32(FS2.Length);
                             BW.Write(Primitive);
@@ -993,7 +988,7 @@ namespace PelvaDex
             BW.Write(Primitive);
             BW.Write(SP);
             Bitmap BMP2 = new Bitmap(BMP1, 100, 100);
-            BMP2.Save(Application.CommonAppDataPath + "\\Collections\\" + "Temp" + Collection);
+            using (FileStream Temp = new FileStream(Application.CommonAppDataPath + "\\Collections\\" + "Temp" + Collection, FileMode.Create)) BMP2.Save(Temp, System.Drawing.Imaging.ImageFormat.Jpeg);
             FileInfo FI = new FileInfo(Application.CommonAppDataPath + "\\Collections\\" + "Temp" + Collection);
             Primitive = Convert.ToUInt32(FI.Length);
             BW.Write(Primitive);
@@ -1181,6 +1176,8 @@ namespace PelvaDex
             int WidthFilter = Settings.Default.FilterWidth;
             int HeidthFilter = Settings.Default.FilterHeidth;
 
+            // WriteItem writes into the open collection, so the given one is opened first.
+            CurrentGroup = Collection;
             UserViewForm UV = new UserViewForm(this);
             UV.Show(this);
 
@@ -1243,6 +1240,7 @@ namespace PelvaDex
             }
             Stop = false;
             UV.Dispose();
+            ((Collections)navBarGroup2.ControlContainer.Controls[Collection]).simpleButton1_Click(null, null);
         }
         //Добавляет папку
         private void barButtonItem12_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -1671,6 +1669,8 @@ namespace PelvaDex
             Random RnDate;
 
             string Col;
+            // With no picture in any collection there is nothing to choose, and the wallpaper stays.
+            if (!Array.Exists(ActiveCroup, HoldsPicture)) return;
             #region Поиск и смена изображения
             while (true)
             {
@@ -1679,7 +1679,6 @@ namespace PelvaDex
                 // A new Random created on each pass is seeded from the clock, so quick retries can
                 // pick the same values again.
                 RnDate = new Random();
-                // With ActiveCroup empty, Next(0, 0) returns 0 and the index is out of range.
                 Col = ActiveCroup[RnDate.Next(0, ActiveCroup.Length)];
                 
                
@@ -1691,12 +1690,12 @@ namespace PelvaDex
                     FileStream FS = new FileStream(Application.CommonAppDataPath + "\\Collections\\" + Col, FileMode.Open, FileAccess.ReadWrite);
                     BinaryReader RB = new BinaryReader(FS);
 
-                    // Picks a random index slot from 1 to count − 1 and converts it to a byte
-                    // offset. Slot 0 is never chosen. With fewer than 2 slots, Next throws. A
-                    // deleted slot holds 0 and points at the header.
-                    int Ind = RnDate.Next(1, (int)IFS.Length / 8) * 8;
+                    // Picks a random index slot from 0 to count − 1 and converts it to a byte
+                    // offset. A deleted slot holds 0 and is drawn again.
+                    int Ind = RnDate.Next(0, (int)IFS.Length / 8) * 8;
                     IFS.Position = Ind;
                     int Num = Convert.ToInt32(IRB.ReadUInt64());
+                    if (Num == 0) { IFS.Close(); FS.Close(); continue; }
                     FS.Position = Num;
                     for (int i = 0; i < 4; i++)
                     {
@@ -1745,9 +1744,10 @@ namespace PelvaDex
                     try
                     {
                #region Прямой поиск
-                        int Ind = RnDate.Next(1, (int)IFS.Length / 8) * 8;
+                        int Ind = RnDate.Next(0, (int)IFS.Length / 8) * 8;
                         IFS.Position = Ind;                
                         int Num = Convert.ToInt32(IBR.ReadUInt64());
+                        if (Num == 0) continue;
                         FS.Position = Num;
                         for (int i = 0; i < 4; i++)
                         {
@@ -1792,6 +1792,21 @@ namespace PelvaDex
 
         }
 
+        /// <summary>
+        /// True when the collection's header counts at least one picture.
+        /// </summary>
+        private bool HoldsPicture(string Col)
+        {
+            try
+            {
+                using (FileStream F = new FileStream(Application.CommonAppDataPath + "\\Collections\\" + Col, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    return new BinaryReader(F).ReadUInt64() > 0;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
          #endregion
         #region Метод (Конвертер, смена обоев, смена палитры)
         /// <summary>

@@ -87,10 +87,10 @@ namespace PelvaDex
                 checkedListBox1.Items.Clear();
                 // Only top-level .wav files are listed. The names are shown in the order that
                 // GetFiles returns them.
-                int i = (System.IO.Directory.GetFiles(Application.CommonAppDataPath + @"\Sound", @"*.Wav", SearchOption.TopDirectoryOnly)).Length;
+                int i = (System.IO.Directory.GetFiles(Application.CommonAppDataPath + @"\Sound", @"*.wav", SearchOption.TopDirectoryOnly)).Length;
                 string[] AllFiles = new string[i];
                 System.IO.FileInfo[] FL = new FileInfo[i];
-                AllFiles = System.IO.Directory.GetFiles(Application.CommonAppDataPath + @"\Sound", @"*.Wav", SearchOption.TopDirectoryOnly);
+                AllFiles = System.IO.Directory.GetFiles(Application.CommonAppDataPath + @"\Sound", @"*.wav", SearchOption.TopDirectoryOnly);
                 int a = 0;
                 foreach (string ss in AllFiles)
                 {
@@ -213,7 +213,7 @@ namespace PelvaDex
             // Воспроизводим выбранный аудиофайл из контрола
             try
             {
-                System.Media.SoundPlayer player = new System.Media.SoundPlayer(Application.CommonAppDataPath + @"\sound\" + checkedListBox1.SelectedItem.ToString());
+                System.Media.SoundPlayer player = new System.Media.SoundPlayer(Application.CommonAppDataPath + @"\Sound\" + checkedListBox1.SelectedItem.ToString());
                 // PlaySync blocks the calling thread until the sound has finished playing.
                 player.PlaySync();
             }
@@ -273,14 +273,14 @@ namespace PelvaDex
                 System.Media.SoundPlayer player = new SoundPlayer();
                 if (Properties.Settings.Default.RandomSoundPlay == false)
                 {
-                    player.SoundLocation = Application.CommonAppDataPath + @"\sound\" + checkedListBox1.SelectedItem.ToString();
+                    player.SoundLocation = Application.CommonAppDataPath + @"\Sound\" + checkedListBox1.SelectedItem.ToString();
                     player.PlaySync();
                 }
                 else
                 {
                     // Random play reads the folder directly, not the list, so it still works when
                     // the list is disabled.
-                    string[] allfiles = System.IO.Directory.GetFiles(Application.CommonAppDataPath + @"\sound\");
+                    string[] allfiles = System.IO.Directory.GetFiles(Application.CommonAppDataPath + @"\Sound\");
                     Random r = new Random();
 
                     // Next(n) returns 0 to n-1, so with three files the index is 0, 1 or 2. This
