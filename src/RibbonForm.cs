@@ -482,8 +482,8 @@ namespace PelvaDex
             BR.ReadBytes(PatchLenh);
             // The scroll range is 128 pixels per item, plus LargeChange, minus the panel width.
             // For example, 20 items in a 792-pixel panel with LargeChange 512 give 20·128 + 512 −
-            // 792 = 2280.
-            hScrollBar1.Maximum = CountItems * 128 + hScrollBar1.LargeChange - panelControl1.Width;
+            // 792 = 2280. A collection that fits the panel gets 0.
+            hScrollBar1.Maximum = Math.Max(0, CountItems * 128 + hScrollBar1.LargeChange - panelControl1.Width);
             int StartIndex;
             int StopIndex=IndexStop;
             if (IndexStart < 0)
@@ -507,11 +507,11 @@ namespace PelvaDex
                 }
                 int Out = Convert.ToInt32(IBR.ReadUInt64());
                 // A zero offset marks a deleted item. The window is extended by one more item and
-                // the scroll bar moves on by a tile, so the page still fills up.
+                // the scroll bar moves on by a tile, within its range, so the page still fills up.
                 if (Out == 0)
                 {
                     StopIndex++;
-                    hScrollBar1.Value += 128;
+                    hScrollBar1.Value = Math.Min(hScrollBar1.Value + 128, hScrollBar1.Maximum);
                 }
                 else
                 {

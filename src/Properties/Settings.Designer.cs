@@ -15,6 +15,14 @@ namespace PelvaDex.Properties {
             }
         }
         
+        public Settings() {
+            // Mono's Save() writes the settings that were not read yet as empty values, so each
+            // is read once here.
+            foreach (global::System.Configuration.SettingsProperty property in this.Properties) {
+                object value = this[property.Name];
+            }
+        }
+        
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("15")]
         public int TimerMinValue {
