@@ -181,6 +181,21 @@ namespace DevExpress.XtraEditors
             base.OnLoad(e);
         }
 
+        /// <summary>
+        /// Mono rebuilds the window when ShowInTaskbar changes and loses its children's stacking,
+        /// so a panel docked Fill at the back would cover the rest; the order is laid again.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            BeginInvoke((MethodInvoker)delegate
+            {
+                List<Control> children = Controls.Cast<Control>().ToList();
+                for (int i = children.Count - 1; i >= 0; i--)
+                    children[i].BringToFront();
+            });
+        }
+
         public virtual void ApplySkin(SkinContainer skin)
         {
             BackColor = skin.Back;
