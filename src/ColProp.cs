@@ -204,6 +204,8 @@ namespace PelvaDex
         {
             _Coll = Coll;
             InitializeComponent();
+            // The tile's count is read again, since pictures may have been added or deleted.
+            _Coll.Reload();
             textEdit1.Text = _Coll.NameCollection.Remove(_Coll.NameCollection.Length - 6, 6);
             labelControl3.Text = _Coll.DateCreate.ToShortDateString();
             labelControl5.Text = _Coll.CountItems.ToString();

@@ -16,10 +16,10 @@ namespace PelvaDex.Properties {
         }
         
         public Settings() {
-            // Mono's Save() writes the settings that were not read yet as empty values, so each
-            // is read once here.
+            // Mono's Save() writes the settings that were never set as empty values, so each is
+            // set to its own value here.
             foreach (global::System.Configuration.SettingsProperty property in this.Properties) {
-                object value = this[property.Name];
+                this[property.Name] = this[property.Name];
             }
         }
         

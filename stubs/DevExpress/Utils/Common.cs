@@ -178,7 +178,11 @@ namespace DevExpress.XtraEditors
         protected override void OnLoad(EventArgs e)
         {
             DevExpress.LookAndFeel.UserLookAndFeel.Recolour(this);
+            FormWindowState before = WindowState;
             base.OnLoad(e);
+            // Windows reports a WindowState changed while loading with a resize; Mono does not.
+            if (WindowState != before)
+                OnResize(EventArgs.Empty);
         }
 
         /// <summary>
