@@ -568,7 +568,7 @@ namespace PelvaDex
                 case ScrollEventType.LargeDecrement:
                     {
 
-                        if (e.NewValue != 0)
+                        if (e.NewValue >= 0)
                         {
                             ReadCollecton(CurrentGroup, e.NewValue / 128, e.NewValue / 128 + Mi.Length);
                         }
@@ -587,7 +587,7 @@ namespace PelvaDex
                     }
                 case ScrollEventType.SmallDecrement:
                     {
-                        if (e.NewValue != 0)
+                        if (e.NewValue >= 0)
                         {
                             ReadCollecton(CurrentGroup, e.NewValue / 128, e.NewValue / 128 + Mi.Length);
                            

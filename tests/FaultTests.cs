@@ -31,6 +31,7 @@ namespace PelvaDex.Tests
             for (int i = 0; i < 10; i++)
                 Call(Form, "panelControl1_MouseWheel", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
             Assert.Equal(0, bar.Value);
+            Assert.Equal(0, tiles[0].Index);
         }
 
         [Fact]
