@@ -186,7 +186,7 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
-        /// Mono rebuilds the window when ShowInTaskbar changes and loses its children's stacking,
+        /// Under Mono the form's child windows come up stacked otherwise than Controls orders them,
         /// so a panel docked Fill at the back would cover the rest; the order is laid again.
         /// </summary>
         protected override void OnHandleCreated(EventArgs e)
@@ -198,6 +198,36 @@ namespace DevExpress.XtraEditors
                 for (int i = children.Count - 1; i >= 0; i--)
                     children[i].BringToFront();
             });
+        }
+
+        private bool inTaskbar = true;
+
+        /// <summary>
+        /// Mono rebuilds the whole window when ShowInTaskbar changes, and leaves the old child windows
+        /// mapped under the new ones, where nothing paints them: wherever a live control moves away or
+        /// hides, they show the pixels last on screen there (a hidden tab page's nav bar headers, say).
+        /// Once the window exists a change only restyles it (WS_EX_APPWINDOW below).
+        /// </summary>
+        public new bool ShowInTaskbar
+        {
+            get { return inTaskbar; }
+            set
+            {
+                inTaskbar = value;
+                if (IsHandleCreated) UpdateStyles();
+                else base.ShowInTaskbar = value;
+            }
+        }
+
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                const int AppWindow = 0x40000;
+                CreateParams cp = base.CreateParams;
+                cp.ExStyle = inTaskbar ? cp.ExStyle | AppWindow : cp.ExStyle & ~AppWindow;
+                return cp;
+            }
         }
 
         public virtual void ApplySkin(SkinContainer skin)

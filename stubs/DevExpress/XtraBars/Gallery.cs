@@ -160,6 +160,10 @@ namespace DevExpress.XtraBars.Ribbon
         private GalleryItem hot;
         private bool hotDrop;
         private int rows = 1;
+        // While the hover picture shows, the pointer is checked on a timer too: MouseLeave does not
+        // always come under Mono (a pointer that jumps away, say).
+        private readonly Timer hoverCheck = new Timer { Interval = 200 };
+        private Rectangle hoverArea;
 
         internal Action<GalleryItem> Clicked;
         /// <summary>In the ribbon, fewer columns than the gallery's when room is short (0: all).</summary>
@@ -171,6 +175,11 @@ namespace DevExpress.XtraBars.Ribbon
             this.main = main;
             this.inRibbon = inRibbon;
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            hoverCheck.Tick += delegate
+            {
+                if (!Visible || !hoverArea.Contains(Cursor.Position))
+                    LeaveHot();
+            };
         }
 
         /// <summary>What the view shows (the drop-down's view gets a new popup gallery each time).</summary>
@@ -319,6 +328,11 @@ namespace DevExpress.XtraBars.Ribbon
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
+            LeaveHot();
+        }
+
+        private void LeaveHot()
+        {
             hot = null;
             hotDrop = false;
             Invalidate();
@@ -352,17 +366,24 @@ namespace DevExpress.XtraBars.Ribbon
             hoverLabel.Image = item.HoverImage;
             BarModel.Remeasure(hoverLabel);
             hoverPopup.Show(PointToScreen(new Point(bounds.Left, Height + 2)));
+            hoverArea = RectangleToScreen(bounds);
+            hoverCheck.Start();
         }
 
         private void HideHover()
         {
+            hoverCheck.Stop();
             if (hoverPopup != null && hoverPopup.Visible)
                 hoverPopup.Close();
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) HideHover();
+            if (disposing)
+            {
+                HideHover();
+                hoverCheck.Dispose();
+            }
             base.Dispose(disposing);
         }
     }
