@@ -138,7 +138,7 @@ namespace PelvaDex
 
         #region Assembly Attribute Accessors
 
-        public string AssemblyTitle
+        private string AssemblyTitle
         {
             get
             {
@@ -151,7 +151,7 @@ namespace PelvaDex
             }
         }
 
-        public string AssemblyVersion
+        private string AssemblyVersion
         {
             get
             {
@@ -159,7 +159,7 @@ namespace PelvaDex
             }
         }
 
-        public string AssemblyDescription
+        private string AssemblyDescription
         {
             get
             {
@@ -168,7 +168,7 @@ namespace PelvaDex
             }
         }
 
-        public string AssemblyCopyright
+        private string AssemblyCopyright
         {
             get
             {
