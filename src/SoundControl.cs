@@ -154,13 +154,14 @@ namespace PelvaDex
             else
             {
                 checkedListBox1.Enabled = false;
-                Settings.Default.RandomSoundPlay = true;
-                Properties.Settings.Default.Save();
-                // The saved item is re-checked only when its index is still inside the list.
+                // The saved item is re-checked only when its index is still inside the list. That
+                // check turns random play off, so random play is saved after it.
                 if (checkedListBox1.Items.Count > Properties.Settings.Default.SoundIndex)
                 {
                     checkedListBox1.SetItemCheckState(Properties.Settings.Default.SoundIndex,CheckState.Checked);
                 } 
+                Settings.Default.RandomSoundPlay = true;
+                Properties.Settings.Default.Save();
                 // Turning random play on also turns sound on. That runs
                 // checkEdit2_CheckStateChanged, which enables the buttons when the list is not
                 // empty.
@@ -263,8 +264,9 @@ namespace PelvaDex
         }
 
         /// <summary>
-        /// Plays the checked list item, or a random file from the folder when random mode is on.
-        /// Errors are ignored, so a missing file or a lack of selection plays nothing.
+        /// Plays the checked list item, saved as UserSoundPatch, or a random file from the folder
+        /// when random mode is on. Errors are ignored, so a missing file or a lack of selection
+        /// plays nothing.
         /// </summary>
         public void SoundPlay()
         {
@@ -273,7 +275,7 @@ namespace PelvaDex
                 System.Media.SoundPlayer player = new SoundPlayer();
                 if (Properties.Settings.Default.RandomSoundPlay == false)
                 {
-                    player.SoundLocation = Application.CommonAppDataPath + @"\Sound\" + checkedListBox1.SelectedItem.ToString();
+                    player.SoundLocation = Properties.Settings.Default.UserSoundPatch;
                     player.PlaySync();
                 }
                 else

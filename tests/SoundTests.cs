@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using PelvaDex.Properties;
+using Xunit;
+
+namespace PelvaDex.Tests
+{
+    public class SoundTests : TestData
+    {
+        private static readonly string Sounds = Path.Combine(Application.CommonAppDataPath, "Sound");
+
+        private static SoundControl Load()
+        {
+            SoundControl control = new SoundControl();
+            Call(control, "SoundControl_Load", null, EventArgs.Empty);
+            return control;
+        }
+
+        [Fact]
+        public void After_a_start_the_checked_sound_is_played()
+        {
+            if (Directory.Exists(Sounds)) Directory.Delete(Sounds, true);
+            SoundControl before = Load();
+            CheckedListBoxControl list = Get<CheckedListBoxControl>(before, "checkedListBox1");
+            list.SetItemChecked(list.Items.IndexOf("Sound2.wav"), true);
+            before.Dispose();
+            string chosen = Path.Combine(Sounds, "Sound2.wav");
+            File.SetLastAccessTime(chosen, new DateTime(2000, 1, 1));
+
+            SoundControl control = Load();
+            control.SoundPlay();
+            control.Dispose();
+            Assert.True(File.GetLastAccessTime(chosen).Year > 2000);
+        }
+
+        [Fact]
+        public void One_click_on_random_turns_random_play_on_after_the_list_is_read_again()
+        {
+            SoundControl control = Load();
+            Call(control, "FindSound");
+            CheckEdit random = Get<CheckEdit>(control, "checkEdit1");
+            Call(random, "OnClick", EventArgs.Empty);
+            Assert.True(Settings.Default.RandomSoundPlay);
+            Assert.True(random.Checked);
+            control.Dispose();
+        }
+    }
+}
