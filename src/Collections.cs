@@ -36,6 +36,7 @@ namespace PelvaDex
             if (disposing && (components != null))
             {
                 components.Dispose();
+                fileSystemWatcher1.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -209,8 +210,9 @@ namespace PelvaDex
             // CurrentGroup is cleared while the file is open and set back to this collection
             // afterwards.
             _RibbonForm.CurrentGroup = "";
-            FileStream fs = new FileStream(Application.CommonAppDataPath + "\\Collections\\" + NameCollection, FileMode.OpenOrCreate, FileAccess.Write);
+            FileStream fs = new FileStream(Application.CommonAppDataPath + "\\Collections\\" + NameCollection, FileMode.OpenOrCreate, FileAccess.ReadWrite);
             BinaryWriter bw = new BinaryWriter(fs);
+            BinaryReader br = new BinaryReader(fs);
             fs.Position = 0;
             // Start at 8 so the item count at offset 0 is left as it is.
             fs.Position = 8;
@@ -222,6 +224,31 @@ namespace PelvaDex
 
             // The path length must agree with what Reload reads back from offset 32.
             byte[] path = System.Text.Encoding.Default.GetBytes(_FolderMonitoring);
+            // The records follow the stored path directly. A longer path moves them on by the
+            // difference, and every live index offset with them; a shorter one leaves a gap.
+            int dlina = (int)br.ReadUInt64();
+            if (path.Length > dlina)
+            {
+                fs.Position = 40 + dlina;
+                byte[] records = br.ReadBytes((int)(fs.Length - fs.Position));
+                fs.Position = 40 + path.Length;
+                bw.Write(records);
+                FileStream ifs = new FileStream(Application.CommonAppDataPath + "\\Collections\\index" + NameCollection + ".wmindex", FileMode.Open, FileAccess.ReadWrite);
+                BinaryReader ibr = new BinaryReader(ifs);
+                BinaryWriter ibw = new BinaryWriter(ifs);
+                for (long i = 0; i < ifs.Length; i += 8)
+                {
+                    ifs.Position = i;
+                    UInt64 Out = ibr.ReadUInt64();
+                    if (Out != 0)
+                    {
+                        ifs.Position = i;
+                        ibw.Write(Out + (UInt64)(path.Length - dlina));
+                    }
+                }
+                ifs.Close();
+            }
+            fs.Position = 32;
             bw.Write((UInt64)(path.Length ));
             bw.Write(path);
 

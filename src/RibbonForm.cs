@@ -86,20 +86,21 @@ namespace PelvaDex
                     IBR = new BinaryReader(IFS);
                     FS = new FileStream(Application.CommonAppDataPath + "\\Collections\\" + CurrentGroup, FileMode.Open, FileAccess.ReadWrite);
                     BR = new BinaryReader(FS);
-                    // Old tile images are cleared first so that tiles past the end of a short
-                    // collection do not show pictures from the previous collection.
+                    // Old tile images and paths are cleared first so that tiles past the end of a
+                    // short collection do not show pictures from the previous collection.
                     for (int i = 0; i < Mi.Length; i++)
                     {
                         if (Mi[i] != null)
                         {
                             Mi[i].pictureEdit1.Image = null;
+                            Mi[i].BigImagePatch = "";
                             Mi[i].groupControl1.Text = null;
                         }
                     }
 
                     // Any failure here is swallowed, for example a collection with no items, where
-                    // Mi[0].BigImagePatch is empty and new Bitmap throws. In that case the buttons
-                    // below stay as they were.
+                    // Mi[0].BigImagePatch is empty and new Bitmap throws. In that case no picture is
+                    // shown and the buttons below stay as they were.
                     try
                     {
                         // Lays out the tiles again and loads the first page of thumbnails through
@@ -111,6 +112,7 @@ namespace PelvaDex
                         navBarGroup2.Caption = CurrentGroup.Remove(CurrentGroup.Length - 6, 6);
                         pictureEdit1.Image = new Bitmap(Mi[0].BigImagePatch);
                         Img = Mi[0].BigImagePatch;
+                        Index = Mi[0].Index;
                         barStaticItem2.Caption = Img;
                         hScrollBar1.Enabled = true;
                         barButtonItem2.Enabled = true;
@@ -121,7 +123,8 @@ namespace PelvaDex
                     }
                     catch (Exception)
                     {
-
+                        pictureEdit1.Image = null;
+                        Img = "";
                     }
                 }
                 else
@@ -334,7 +337,8 @@ namespace PelvaDex
 
         /// <summary>
         /// One wheel notch moves the scroll bar by one tile, 128 pixels. The handler is called
-        /// before the Value change so that ReadCollecton reads from the target offset.
+        /// before the Value change so that ReadCollecton reads from the target offset. As with the
+        /// scroll bar itself, the last value is Maximum − LargeChange + 1.
         /// </summary>
         void panelControl1_MouseWheel(object sender, MouseEventArgs e)
         {
@@ -347,7 +351,7 @@ namespace PelvaDex
                  // Value is set after the handler has run. Past either end the wheel does nothing.
                  hScrollBar1.Value -= 128;
             }
-            if (e.Delta < 0 && hScrollBar1.Value + 128 <= hScrollBar1.Maximum - hScrollBar1.LargeChange)
+            if (e.Delta < 0 && hScrollBar1.Value + 128 <= hScrollBar1.Maximum - hScrollBar1.LargeChange + 1)
             {
                 ScrollEventArgs sc = new ScrollEventArgs(ScrollEventType.SmallIncrement, hScrollBar1.Value + 128);
                 hScrollBar1_Scroll(null, sc);
@@ -357,7 +361,8 @@ namespace PelvaDex
         /// <summary>
         /// Keeps the three timer modes (minutes, hours, days) mutually exclusive. When one is
         /// turned on, the other two check boxes are cleared, and through their data bindings this
-        /// also clears the matching settings. Every change is saved at once.
+        /// also clears the matching settings. The minute and hour timers follow their settings.
+        /// Every change is saved at once.
         /// </summary>
         void Default_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
@@ -365,6 +370,7 @@ namespace PelvaDex
             {
                 case "TimerHourseEnable":
                     {
+                        timerHourse.Enabled = Settings.Default.TimerHourseEnable;
                         if (Settings.Default.TimerHourseEnable)
                         {
 
@@ -378,6 +384,7 @@ namespace PelvaDex
                     }
                 case "TimerMinEnable":
                     {
+                        timerMin.Enabled = Settings.Default.TimerMinEnable;
                         if (Settings.Default.TimerMinEnable)
                         {
 
@@ -439,6 +446,9 @@ namespace PelvaDex
                 Hide();
                 this.ShowIcon = false;
             }
+            // The collection opened while the window was still minimized had no tiles; it is
+            // opened again so that its first picture, path and buttons come with them.
+            CurrentGroup = CurrentGroup;
                       
             // Passing −1, −1 asks Windows to trim the working set of the process. The same call is
             // made after every wallpaper change.
@@ -480,10 +490,11 @@ namespace PelvaDex
             MonitoringPodpapki = Convert.ToBoolean(BR.ReadUInt64());
             int PatchLenh = Convert.ToInt32(BR.ReadUInt64());
             BR.ReadBytes(PatchLenh);
-            // The scroll range is 128 pixels per item, plus LargeChange, minus the panel width.
-            // For example, 20 items in a 792-pixel panel with LargeChange 512 give 20·128 + 512 −
-            // 792 = 2280. A collection that fits the panel gets 0.
-            hScrollBar1.Maximum = Math.Max(0, CountItems * 128 + hScrollBar1.LargeChange - panelControl1.Width);
+            // The scroll range is 128 pixels per item, plus LargeChange, minus the Mi.Length tiles
+            // of the row, so that its end reads the page that starts at CountItems − Mi.Length.
+            // For example, 20 items in 6 tiles with LargeChange 512 give 20·128 + 512 − 768 =
+            // 2304. The range never goes below 0.
+            hScrollBar1.Maximum = Math.Max(0, CountItems * 128 + hScrollBar1.LargeChange - Mi.Length * 128);
             int StartIndex;
             int StopIndex=IndexStop;
             if (IndexStart < 0)
@@ -577,7 +588,7 @@ namespace PelvaDex
                 case ScrollEventType.LargeIncrement:
                     {
 
-                        if (e.NewValue <= (hScrollBar1.Maximum - hScrollBar1.LargeChange))
+                        if (e.NewValue <= (hScrollBar1.Maximum - hScrollBar1.LargeChange + 1))
                         {
 
                             ReadCollecton(CurrentGroup, e.NewValue / 128, e.NewValue / 128 + Mi.Length);
@@ -598,7 +609,7 @@ namespace PelvaDex
                     }
                 case ScrollEventType.SmallIncrement:
                     {
-                        if (e.NewValue <= (hScrollBar1.Maximum - hScrollBar1.LargeChange))
+                        if (e.NewValue <= (hScrollBar1.Maximum - hScrollBar1.LargeChange + 1))
                         {
                             ReadCollecton(CurrentGroup, e.NewValue / 128, e.NewValue / 128 + Mi.Length);
 
@@ -1014,9 +1025,8 @@ namespace PelvaDex
         #region Добавить
         private void barButtonItem11_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // The collection name is appended to the dialog title on every click, so the title
-            // grows longer each time it is opened.
-            VistaOpenFile.Title = VistaOpenFile.Title+" " +CurrentGroup.Remove(CurrentGroup.Length - 6, 6);
+            // The dialog title names the active collection.
+            VistaOpenFile.Title = CurrentGroup.Remove(CurrentGroup.Length - 6, 6);
             VistaOpenFile.ShowDialog(this);
            
         }
@@ -1293,7 +1303,8 @@ namespace PelvaDex
             {
                 pictureEdit1.Image = null;
                 panelControl1.Controls.Clear();
-                navBarGroup2.ControlContainer.Controls.RemoveByKey(CurrentGroup);
+                // Disposing the entry takes it off the list and ends its folder monitoring.
+                navBarGroup2.ControlContainer.Controls[CurrentGroup].Dispose();
                 string Col = CurrentGroup;
                 CurrentGroup = "";
 
@@ -1323,7 +1334,7 @@ namespace PelvaDex
         {
             if (WindowState == System.Windows.Forms.FormWindowState.Minimized)
             {
-                WindowState = System.Windows.Forms.FormWindowState.Normal;
+                barButtonItem5_ItemClick(null, null);
             }
             xtraTabControl1.SelectedTabPage = xtraTabPage2;
         }
@@ -1344,28 +1355,30 @@ namespace PelvaDex
 
                 if (hScrollBar1.Value == hScrollBar1.Maximum)
                 {
-                    ScrollEventArgs sc = new ScrollEventArgs(ScrollEventType.ThumbPosition, hScrollBar1.Value - (128 * (this.Mi.Length - 1)));
+                    ScrollEventArgs sc = new ScrollEventArgs(ScrollEventType.ThumbPosition, Math.Max(0, hScrollBar1.Value - (128 * (this.Mi.Length - 1))));
                     hScrollBar1_Scroll(null, sc);
-                    hScrollBar1.Value -= 128 * (this.Mi.Length - 1);
+                    hScrollBar1.Value = Math.Max(0, hScrollBar1.Value - 128 * (this.Mi.Length - 1));
                     if (pictureEdit1.Image != null)
                     {
                         pictureEdit1.Image.Dispose();
                     }
                     pictureEdit1.Image = new Bitmap(this.Mi[0].BigImagePatch);
                     Img = Mi[0].BigImagePatch;
+                    Index = Mi[0].Index;
                     barStaticItem2.Caption = this.Mi[0].BigImagePatch;
                 }
                 else
                 {
-                    ScrollEventArgs sc = new ScrollEventArgs(ScrollEventType.ThumbPosition, hScrollBar1.Value - 128);
+                    ScrollEventArgs sc = new ScrollEventArgs(ScrollEventType.ThumbPosition, Math.Max(0, hScrollBar1.Value - 128));
                     hScrollBar1_Scroll(null, sc);
-                    hScrollBar1.Value -= 128;
+                    hScrollBar1.Value = Math.Max(0, hScrollBar1.Value - 128);
                     if (pictureEdit1.Image != null)
                     {
                         pictureEdit1.Image.Dispose();
                     }
                     pictureEdit1.Image = new Bitmap(this.Mi[0].BigImagePatch);
                     Img = Mi[0].BigImagePatch;
+                    Index = Mi[0].Index;
                     barStaticItem2.Caption = this.Mi[0].BigImagePatch;
                 }
             }
@@ -1376,7 +1389,7 @@ namespace PelvaDex
         {
             // Moves forward one tile when there is still a full page to the right. The Value is
             // set before the handler runs, the reverse of Back.
-            if (hScrollBar1.Value <= (hScrollBar1.Maximum - hScrollBar1.LargeChange))
+            if (hScrollBar1.Value < (hScrollBar1.Maximum - hScrollBar1.LargeChange))
             {
                 ScrollEventType scType = ScrollEventType.ThumbPosition;
                 hScrollBar1.Value += 128;
@@ -1390,6 +1403,7 @@ namespace PelvaDex
                 pictureEdit1.Image = new Bitmap(this.Mi[0].BigImagePatch);
                 barStaticItem2.Caption = this.Mi[0].BigImagePatch;
                 Img = this.Mi[0].BigImagePatch;
+                Index = this.Mi[0].Index;
             }
         }
         #endregion
@@ -1639,13 +1653,14 @@ namespace PelvaDex
         }
          #region Вернуть обои назад
         /// <summary>
-        /// Swaps the current and previous wallpaper. _OldWallpaper takes WallPaper, which is the
-        /// last path WallpaperLoad picked, not the image that was just shown.
+        /// Swaps the current and previous wallpaper: WallPaper and _OldWallpaper change places.
         /// </summary>
         private void barButtonItem16_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             WallpaperChange(this._OldWallpaper);
-            this._OldWallpaper = WallPaper;
+            string Current = WallPaper;
+            WallPaper = this._OldWallpaper;
+            this._OldWallpaper = Current;
         }
         #endregion
         #region Случайные обои
@@ -1960,6 +1975,7 @@ namespace PelvaDex
             {
                 Visible = true;
                 WindowState = FormWindowState.Normal;
+                CurrentGroup = CurrentGroup;
             }
         }
         #endregion
@@ -2030,7 +2046,8 @@ namespace PelvaDex
 
         /// <summary>
         /// Closing by the user only minimizes, and the Resize handler then hides the form to the
-        /// tray. Any other reason, such as shutdown, exits the application.
+        /// tray. Any other reason, such as shutdown, exits the application; a close that
+        /// Application.Exit itself makes goes on without calling it again.
         /// </summary>
         private void RibbonForm_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -2043,7 +2060,7 @@ namespace PelvaDex
       else
       {
                 e.Cancel = false;
-                Application.Exit();
+                if (e.CloseReason != CloseReason.ApplicationExitCall) Application.Exit();
 
             }
         }
@@ -2194,6 +2211,9 @@ namespace PelvaDex
             if (disposing && (components != null))
             {
                 components.Dispose();
+                // Mono's NotifyIcon does not join the container it is given; left to its
+                // finalizer, it calls into the closed display connection and the exit fails.
+                notifyIcon1.Dispose();
             }
             base.Dispose(disposing);
         }

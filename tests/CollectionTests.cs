@@ -10,18 +10,75 @@ namespace PelvaDex.Tests
 {
     public class CollectionTests : TestData
     {
-        [Fact]
-        public void Start_opens_the_last_stored_collection()
+        private static ulong[] Slots(string collection)
         {
-            Picture("red.jpg", 64, 48, Color.Red);
-            Create("One", Pictures);
-            Restart();
-            Assert.Equal("One.wmcol", Form.CurrentGroup);
+            using (FileStream fs = new FileStream(Path.Combine(Collections, "index" + collection + ".wmindex"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                BinaryReader br = new BinaryReader(fs);
+                return Enumerable.Range(0, (int)fs.Length / 8).Select(i => br.ReadUInt64()).ToArray();
+            }
+        }
 
+        [Fact]
+        public void Start_opens_the_last_collection_with_its_first_picture_also_from_the_tray()
+        {
+            Picture("a.jpg", 64, 48, Color.Red);
+            Picture("b.jpg", 64, 48, Color.Blue);
+            Create("One", Pictures);
             Create("Two", Pictures);
             Restart();
-            Assert.Equal(Path.GetFileName(Directory.GetFiles(Collections, "*.wmcol").Last()), Form.CurrentGroup);
-            Assert.Equal(2, Form.ActiveCroup.Length);
+            foreach (bool fromTray in new[] { false, true })
+            {
+                // As Program.Main: the collections are found while the window is still minimized.
+                RibbonForm start = new RibbonForm();
+                start.FindCollection();
+                if (fromTray)
+                {
+                    // Still in the tray, "Настройки" brings the window up on the settings tab.
+                    Call(start, "barButtonItem9_ItemClick", null, null);
+                    Assert.True(start.Visible);
+                    Assert.Same(Get<object>(start, "xtraTabPage2"), Get<DevExpress.XtraTab.XtraTabControl>(start, "xtraTabControl1").SelectedTabPage);
+                }
+                else
+                {
+                    start.Show();
+                }
+                Assert.Equal(Path.GetFileName(Directory.GetFiles(Collections, "*.wmcol").Last()), start.CurrentGroup);
+                Assert.Equal(2, start.ActiveCroup.Length);
+                MinImage[] tiles = Get<MinImage[]>(start, "Mi");
+                Assert.Equal(tiles[0].BigImagePatch, start.Img);
+                Assert.NotNull(start.pictureEdit1.Image);
+                foreach (string item in new[] { "barButtonItem3", "barSubItem1", "barButtonItem8", "barButtonItem1" })
+                    Assert.True(Get<DevExpress.XtraBars.BarItem>(start, item).Enabled, item);
+                start.CurrentGroup = "";
+                start.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Delete_removes_the_picture_shown_until_the_collection_is_empty()
+        {
+            for (int i = 0; i < 8; i++)
+                Picture("p" + i + ".jpg", 64, 48, Color.FromArgb(i * 30, 0, 0));
+            Create("Test", Pictures);
+            Call(Form, "barButtonItem7_ItemClick", null, null);
+            Assert.Equal(Get<MinImage[]>(Form, "Mi")[0].BigImagePatch, Form.Img);
+            Assert.Equal(1, Get<MinImage[]>(Form, "Mi")[0].Index);
+
+            Call(Form, "barButtonItem3_ItemClick", null, null);
+            Assert.Equal(7UL, Header("Test.wmcol"));
+            Assert.Equal(0UL, Slots("Test.wmcol")[1]);
+            for (int i = 0; i < 7; i++)
+            {
+                Assert.Equal(Get<MinImage[]>(Form, "Mi")[0].BigImagePatch, Form.Img);
+                Call(Form, "barButtonItem3_ItemClick", null, null);
+                Assert.Equal((ulong)(6 - i), Header("Test.wmcol"));
+                Assert.Equal(6 - i, Slots("Test.wmcol").Count(slot => slot != 0));
+            }
+            Assert.Null(Form.pictureEdit1.Image);
+            Assert.Equal("", Form.Img);
+            Assert.False(Get<DevExpress.XtraBars.BarItem>(Form, "barButtonItem3").Enabled);
+            Assert.False(Get<DevExpress.XtraBars.BarItem>(Form, "barButtonItem14").Enabled);
         }
 
         [Fact]
@@ -71,10 +128,10 @@ namespace PelvaDex.Tests
         }
 
         [Fact]
-        public void Properties_rename_the_collection_and_set_the_monitored_folder()
+        public void Properties_rename_the_collection_and_set_a_longer_monitored_folder()
         {
-            Picture("a.jpg", 64, 48, Color.Red);
-            string watch = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "wm-watch")).FullName;
+            string[] pictures = { Picture("a.jpg", 64, 48, Color.Red), Picture("b.jpg", 64, 48, Color.Blue), Picture("c.jpg", 64, 48, Color.Lime) };
+            string watch = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "wm-watched-folder-with-a-longer-path")).FullName;
             Create("Old", Pictures);
             Collections tile = Form.Coll;
 
@@ -90,7 +147,10 @@ namespace PelvaDex.Tests
             Collections reloaded = new Collections("New.wmcol", DateTime.Now, Form);
             Assert.True(reloaded.Monitoring);
             Assert.Equal(watch, reloaded.FolderMonitoring);
-            Assert.Equal(1, reloaded.CountItems);
+            Assert.Equal(3, reloaded.CountItems);
+            Restart();
+            Assert.Equal("New.wmcol", Form.CurrentGroup);
+            Assert.Equal(pictures, Get<MinImage[]>(Form, "Mi").Take(3).Select(t => t.BigImagePatch).OrderBy(p => p));
         }
 
         [Fact]

@@ -13,7 +13,7 @@ namespace PelvaDex.Tests
     public class FaultTests : TestData
     {
         [Fact]
-        public void Wheel_scrolls_the_tiles_and_does_nothing_past_either_end()
+        public void Wheel_scroll_bar_and_back_reach_both_ends_of_the_row()
         {
             for (int i = 0; i < 12; i++)
                 Picture("p" + i.ToString("00") + ".jpg", 64, 48, Color.FromArgb(i * 20, 0, 0));
@@ -25,13 +25,23 @@ namespace PelvaDex.Tests
             Assert.Equal(0, bar.Value);
             for (int i = 0; i < 10; i++)
                 Call(Form, "panelControl1_MouseWheel", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
-            Assert.True(bar.Value > 0);
-            Assert.Equal((bar.Maximum - bar.LargeChange) / 128 * 128, bar.Value);
-            Assert.Equal(bar.Value / 128, tiles[0].Index);
+            Assert.Equal(12 - tiles.Length, tiles[0].Index);
+            Assert.Equal(11, tiles.Last().Index);
             for (int i = 0; i < 10; i++)
                 Call(Form, "panelControl1_MouseWheel", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
             Assert.Equal(0, bar.Value);
             Assert.Equal(0, tiles[0].Index);
+
+            // The scroll bar's own end is one past a whole tile: Maximum - LargeChange + 1.
+            int end = bar.Maximum - bar.LargeChange + 1;
+            Call(Form, "hScrollBar1_Scroll", bar, new ScrollEventArgs(ScrollEventType.LargeIncrement, end));
+            bar.Value = end;
+            Assert.Equal(12 - tiles.Length, tiles[0].Index);
+            for (int i = 0; i < 10; i++)
+                Call(Form, "barButtonItem2_ItemClick", null, null);
+            Assert.Equal(0, bar.Value);
+            Assert.Equal(0, tiles[0].Index);
+            Assert.Equal(tiles[0].BigImagePatch, Form.Img);
         }
 
         [Fact]

@@ -213,6 +213,7 @@ namespace DevExpress.XtraEditors
             get { return inTaskbar; }
             set
             {
+                if (inTaskbar == value) return;
                 inTaskbar = value;
                 if (IsHandleCreated) UpdateStyles();
                 else base.ShowInTaskbar = value;
