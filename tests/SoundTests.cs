@@ -46,5 +46,15 @@ namespace PelvaDex.Tests
             Assert.True(random.Checked);
             control.Dispose();
         }
+
+        [Fact]
+        public void After_a_start_with_sound_off_one_click_on_random_enables_play()
+        {
+            Settings.Default.SoundPlay = false;
+            SoundControl control = Load();
+            Call(Get<CheckEdit>(control, "checkEdit1"), "OnClick", EventArgs.Empty);
+            Assert.True(Get<SimpleButton>(control, "simpleButton1").Enabled);
+            control.Dispose();
+        }
     }
 }
