@@ -143,18 +143,22 @@ namespace PelvaDex
             {
 
                 // Both the data file and the index file are renamed. On failure the old name is
-                // kept and CurrentGroup returns to it. A failure after the first move leaves the
-                // data file under the new name.
+                // kept and CurrentGroup returns to it. A failure after the first move moves the
+                // data file back to the old name.
+                bool Moved = false;
                 try
                 {
                     _RibbonForm.CurrentGroup = "";
                     System.IO.File.Move(Application.CommonAppDataPath + "\\Collections\\" + _Name, Application.CommonAppDataPath + "\\Collections\\" + value);
+                    Moved = true;
                     System.IO.File.Move(Application.CommonAppDataPath + "\\Collections\\index" + _Name + ".wmindex", Application.CommonAppDataPath + "\\Collections\\index" + value + ".wmindex");
                     _Name = value;
                     _RibbonForm.CurrentGroup = value;
                 }
                 catch (Exception ex)
                 {
+                    if (Moved)
+                        System.IO.File.Move(Application.CommonAppDataPath + "\\Collections\\" + value, Application.CommonAppDataPath + "\\Collections\\" + _Name);
                     MessageBox.Show(ex.Message, "Ошибка");
                     _RibbonForm.CurrentGroup = _Name;
                 }
@@ -328,9 +332,9 @@ namespace PelvaDex
                     // 15-second countdown.
                     timer1.Enabled = true;
                     timer1.Stop();
-                    fileSystemWatcher1.EnableRaisingEvents = Monitoring;
                     fileSystemWatcher1.Path = FolderMonitoring;
                     fileSystemWatcher1.IncludeSubdirectories = PodPapki;
+                    fileSystemWatcher1.EnableRaisingEvents = Monitoring;
                     // Each reload starts with an empty list of pending files.
                     InsertImagesPatch = new string[0];
                 }

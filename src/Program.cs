@@ -36,9 +36,8 @@ namespace PelvaDex
 
         
         /// <summary>
-        /// Returns the first other process that has the same process name, or null. The path test
-        /// compares this assembly's location, with '/' turned into '\\', against this process's own
-        /// main module. It does not look at the other process.
+        /// Returns the first other process that has the same process name and runs from this
+        /// assembly's location, with '/' turned into '\\', or null.
         /// </summary>
         public static Process RunningInstance()
         {
@@ -50,7 +49,7 @@ namespace PelvaDex
                 // Ignore the current process
                 if (process.Id != current.Id)
                 {
-                    if (Assembly.GetExecutingAssembly().Location.Replace("/","\\") == current.MainModule.FileName)
+                    if (Assembly.GetExecutingAssembly().Location.Replace("/","\\") == process.MainModule.FileName)
                     {
                         return process;
                     }

@@ -199,11 +199,10 @@ namespace PelvaDex
                         }
                         catch (Exception)
                         {
-                            Settings.Default.TimerHourseValue = 1;
+                            Settings.Default.TimerHourseValue = 3600000;
                             Settings.Default.TimerMinValue = 1;
-                            // In the fallback the hour value is set to 1 and multiplied by 360000,
-                            // so the hourly timer fires every 6 minutes, not every hour.
-                            timerHourse.Interval = Settings.Default.TimerHourseValue * 360000;
+                            // In the fallback the hour value is set to one hour, in milliseconds.
+                            timerHourse.Interval = Settings.Default.TimerHourseValue;
                             timerMin.Interval = Settings.Default.TimerMinValue * 60000;
                         }
                         if (timerMin.Enabled)
@@ -318,7 +317,7 @@ namespace PelvaDex
             {
                 Settings.Default.TimerMinValue = 1;
                 timerMin.Interval = 60000;
-                timerHourse.Interval = 360000;
+                timerHourse.Interval = 3600000;
             }
             VistaOpenFile = new Vista_Api.OpenFileDialog();
             VistaOpenFile.FileOk += VistaOpenFile_FileOk;
@@ -545,6 +544,10 @@ namespace PelvaDex
                            
                             // Mi[j] is not checked against Mi.Length, because the loop reads at
                             // most Mi.Length live items for each call.
+                            if (Mi[j].pictureEdit1.Image != null)
+                            {
+                                Mi[j].pictureEdit1.Image.Dispose();
+                            }
                             Mi[j].pictureEdit1.Image = null;
                            
                             Mi[j].pictureEdit1.Image = bmp;                           
@@ -860,6 +863,7 @@ namespace PelvaDex
                                       if (BMP.Height < HeidthFilter || BMP.Width < WidthFilter)
                                       {
                                           UV.labelControl10.Text = item.ToString()+" "+BMP.Width + "x" + BMP.Height + " отфильтровано!";
+                                          BMP.Dispose();
                                           OtherImage++;
                                           j++;
                                           if (Stop) break;
@@ -872,6 +876,7 @@ namespace PelvaDex
                                   if (BMP.Width < WidthFilter)
                                   {
                                       UV.labelControl10.Text = item.ToString() + " " + BMP.Width + "x" + BMP.Height + " отфильтровано!";
+                                      BMP.Dispose();
                                       OtherImage++;
                                       j++;
                                       if (Stop) break;
@@ -886,6 +891,7 @@ namespace PelvaDex
                                       if (BMP.Height < HeidthFilter)
                                       {
                                           UV.labelControl10.Text = item.ToString() + " " + BMP.Width + "x" + BMP.Height + " отфильтровано!";
+                                          BMP.Dispose();
                                           OtherImage++;
                                           j++;
                                           if (Stop) break;
@@ -931,6 +937,7 @@ namespace PelvaDex
                             BMP1.Dispose();
                             FS2 = null;
                             Primitive = 0;
+                        BMP.Dispose();
                         BMP = null;
                         Fileinfo = null;
                         j++;
@@ -1131,7 +1138,17 @@ namespace PelvaDex
                         UV.labelControl8.Text = Convert.ToString(j + 1);
                         UV.labelControl6.Text = Patches.Length.ToString();
                         #endregion
-                        Bitmap BMP = new Bitmap(item);
+                        Bitmap BMP;
+                        try
+                        {
+                            BMP = new Bitmap(item);
+                        }
+                        catch (Exception)
+                        {
+                            // An unreadable file is skipped, as when a collection is created.
+                            UV.labelControl10.Text = item.ToString() + " ошибка!!!";
+                            continue;
+                        }
                         if (FilterHeidthEnable == true)
                         {
                             if (FilterWidthEnable == true)
@@ -1206,7 +1223,17 @@ namespace PelvaDex
                 UV.labelControl8.Text = Convert.ToString(j + 1);
                 UV.labelControl6.Text = ImagesPatch.Length.ToString();
                 #endregion
-                Bitmap BMP = new Bitmap(item);
+                Bitmap BMP;
+                try
+                {
+                    BMP = new Bitmap(item);
+                }
+                catch (Exception)
+                {
+                    // An unreadable file is skipped, as when a collection is created.
+                    UV.labelControl10.Text = item.ToString() + " ошибка!!!";
+                    continue;
+                }
                 if (FilterHeidthEnable == true)
                 {
                     if (FilterWidthEnable == true)
@@ -1696,13 +1723,14 @@ namespace PelvaDex
                 RnDate = new Random();
                 Col = ActiveCroup[RnDate.Next(0, ActiveCroup.Length)];
                 
-               
+                // The streams opened on this pass, closed again if reading them fails.
+                FileStream OpenIFS = null, OpenFS = null;
                 try
                 {
                 #region Прямой поиск по коллекции
-                    FileStream IFS = new FileStream(Application.CommonAppDataPath + "\\Collections\\index" + Col + ".wmindex", FileMode.Open, FileAccess.ReadWrite);
+                    FileStream IFS = OpenIFS = new FileStream(Application.CommonAppDataPath + "\\Collections\\index" + Col + ".wmindex", FileMode.Open, FileAccess.ReadWrite);
                     BinaryReader IRB = new BinaryReader(IFS);
-                    FileStream FS = new FileStream(Application.CommonAppDataPath + "\\Collections\\" + Col, FileMode.Open, FileAccess.ReadWrite);
+                    FileStream FS = OpenFS = new FileStream(Application.CommonAppDataPath + "\\Collections\\" + Col, FileMode.Open, FileAccess.ReadWrite);
                     BinaryReader RB = new BinaryReader(FS);
 
                     // Picks a random index slot from 0 to count − 1 and converts it to a byte
@@ -1754,6 +1782,8 @@ namespace PelvaDex
                 }
                 catch (Exception)
                 {
+                    if (OpenIFS != null) OpenIFS.Close();
+                    if (OpenFS != null) OpenFS.Close();
                     // If the selected collection cannot be opened, the streams of the active
                     // collection are used instead. If those fail too, the loop picks again.
                     try

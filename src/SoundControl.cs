@@ -70,9 +70,9 @@ namespace PelvaDex
             {
                 // SoundIndex is a position in the list, not a name, so it only points at the same
                 // file while the folder holds the same files in the same order. If the index is
-                // past the end of the list, the first item is checked instead.
+                // past the end of the list, the first item is checked instead, if there is one.
                 checkedListBox1.SetItemChecked(Properties.Settings.Default.SoundIndex, true);
-            } else
+            } else if (checkedListBox1.Items.Count != 0)
             {
                 checkedListBox1.SetItemChecked(0, true);
             }
@@ -229,6 +229,7 @@ namespace PelvaDex
 
             FD.Title = "Выбор файла :";
             FD.Filter = "Файлы типа (*.wav)|*.wav";
+            FD.FileOk -= new System.ComponentModel.CancelEventHandler(FD_FileOk);
             FD.FileOk += new System.ComponentModel.CancelEventHandler(FD_FileOk);
             FD.ShowDialog(this);
 
@@ -258,8 +259,9 @@ namespace PelvaDex
             }
  
             // overwrite is true, so a file with the same name replaces the one already in the
-            // folder.
-            System.IO.File.Copy(FD.FileName, Application.CommonAppDataPath + @"\Sound\" + FI.Name , true );
+            // folder. A file that already lies in the folder is not copied onto itself.
+            if (FI.DirectoryName != new System.IO.DirectoryInfo(Application.CommonAppDataPath + @"\Sound").FullName)
+                System.IO.File.Copy(FD.FileName, Application.CommonAppDataPath + @"\Sound\" + FI.Name , true );
             FindSound();
         }
 

@@ -76,6 +76,21 @@ namespace PelvaDex.Tests
         }
 
         [Fact]
+        public void Random_wallpaper_closes_a_collection_whose_data_file_is_missing()
+        {
+            Picture("a.jpg", 64, 48, Color.Red);
+            Create("B", Pictures);
+            Create("A", Pictures);
+            File.Delete(Path.Combine(Collections, "B.wmcol"));
+            for (int i = 0; i < 20; i++)
+            {
+                Call(Form, "WallpaperLoad");
+                Thread.Sleep(15);
+            }
+            new FileStream(Path.Combine(Collections, "indexB.wmcol.wmindex"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+        }
+
+        [Fact]
         public void Sound_list_holds_the_two_built_in_sounds()
         {
             string sound = Path.Combine(Application.CommonAppDataPath, "Sound");
@@ -94,13 +109,20 @@ namespace PelvaDex.Tests
             Create("A", Pictures);
             Create("B", Pictures);
             string added = Picture("c.jpg", 64, 48, Color.Blue);
+            // An unreadable file is skipped, from a list and from a folder alike.
+            string bad = Path.Combine(Pictures, "bad.jpg");
+            File.WriteAllText(bad, "not a picture");
 
-            Form.InsertImages(new[] { added }, "A.wmcol");
+            Form.InsertImages(new[] { bad, added }, "A.wmcol");
 
             Assert.Equal(2UL, Header("A.wmcol"));
             Assert.Equal(1UL, Header("B.wmcol"));
             Assert.Equal("A.wmcol", Form.CurrentGroup);
             Assert.Equal(added, Get<MinImage[]>(Form, "Mi")[1].BigImagePatch);
+            // As "Добавить папку" after its dialog.
+            Form.InsertImage(Pictures, SearchOption.TopDirectoryOnly, Form.CurrentGroup);
+            Form.CurrentGroup = Form.CurrentGroup;
+            Assert.Equal(4UL, Header("A.wmcol"));
         }
     }
 }

@@ -29,6 +29,16 @@ namespace PelvaDex.Tests
         }
 
         [Fact]
+        public void An_invalid_stored_hour_interval_falls_back_to_one_hour()
+        {
+            Settings.Default.TimerHourseValue = 0;
+            Picture("a.jpg", 64, 48, Color.Red);
+            Create("Test", Pictures);
+            Assert.Equal(3600000, Settings.Default.TimerHourseValue);
+            Assert.Equal(3600000, Get<Timer>(Form, "timerHourse").Interval);
+        }
+
+        [Fact]
         public void Minute_and_hour_check_boxes_start_and_stop_their_timers()
         {
             CheckEdit minutes = Get<CheckEdit>(Form, "checkEdit13");

@@ -48,6 +48,24 @@ namespace PelvaDex.Tests
         }
 
         [Fact]
+        public void An_empty_folder_loads_and_a_sound_already_in_it_is_added_without_a_copy()
+        {
+            if (Directory.Exists(Sounds)) Directory.Delete(Sounds, true);
+            Directory.CreateDirectory(Sounds);
+            SoundControl control = Load();
+            CheckedListBoxControl list = Get<CheckedListBoxControl>(control, "checkedListBox1");
+            Assert.Empty(list.Items);
+
+            string own = Path.Combine(Sounds, "Own.wav");
+            File.WriteAllBytes(own, new byte[] { 1, 2, 3 });
+            Get<Vista_Api.OpenFileDialog>(control, "FD").FileName = own;
+            Call(control, "FD_FileOk", null, new System.ComponentModel.CancelEventArgs());
+            Assert.Equal("Own.wav", list.Items[0].ToString());
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(own));
+            control.Dispose();
+        }
+
+        [Fact]
         public void After_a_start_with_sound_off_one_click_on_random_enables_play()
         {
             Settings.Default.SoundPlay = false;
