@@ -168,23 +168,23 @@ namespace PelvaDex
 
             }
         }
-        private int _Show;
+        private int _CountCollections;
         /// <summary>
         /// Number of collections loaded. When it is not 0, the random-wallpaper button and the
         /// timers are enabled. When it drops to 0, the timers stop.
         /// </summary>
-        private int Show
+        private int CountCollections
         {
             set
             {
-                _Show = value;
-                if (Show != 0)
+                _CountCollections = value;
+                if (CountCollections != 0)
                 {
                     barButtonItem15.Enabled = true;
                    
                     // The timers are set up only on the change from 0 to 1, that is when the first
                     // collection appears, so adding more collections does not restart them.
-                    if (Show == 1)
+                    if (CountCollections == 1)
                     {
                         timerMin.Enabled = Settings.Default.TimerMinEnable;
                         timerHourse.Enabled = Settings.Default.TimerHourseEnable;
@@ -226,7 +226,7 @@ namespace PelvaDex
             }
             get
             {
-                return _Show;
+                return _CountCollections;
             }
         }    
         private int CountItems;
@@ -251,9 +251,9 @@ namespace PelvaDex
                     foreach (string CurrentCol in Col)
                     {
                         FI = new FileInfo(CurrentCol);
-                        this.Show++;
+                        this.CountCollections++;
                         // The last collection found is opened automatically.
-                        if (this.Show == Col.Length)
+                        if (this.CountCollections == Col.Length)
                         {
                             ShowCollection(FI.Name, FI.CreationTime, true);
                         }
@@ -267,7 +267,7 @@ namespace PelvaDex
                 else
                 {
                     this.CurrentGroup = "";
-                    this.Show = 0;
+                    this.CountCollections = 0;
 
                 }
 
@@ -276,7 +276,7 @@ namespace PelvaDex
             {
                 Directory.CreateDirectory(Application.CommonAppDataPath + "\\Collections\\");
                 this.CurrentGroup = "";
-                this.Show = 0;
+                this.CountCollections = 0;
             }
         }
         /// <summary>
@@ -968,9 +968,9 @@ namespace PelvaDex
             UV.Dispose();
             FileInfo FI = new FileInfo(Application.CommonAppDataPath + "\\Collections\\"+CollectionName);
             notifyIcon1.Text = "WallpaperManager";
-            // The Show counter is raised before ShowCollection, so that when this is the first
-            // collection the timers start.
-            Show++;
+            // The CountCollections counter is raised before ShowCollection, so that when this is
+            // the first collection the timers start.
+            CountCollections++;
           
             #region Отображение
             ShowCollection(FI.Name, FI.CreationTime,true);
@@ -1351,7 +1351,7 @@ namespace PelvaDex
                     }
                     i++;
                 }
-                this.Show--;
+                this.CountCollections--;
             }
 
         }
