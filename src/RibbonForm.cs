@@ -47,7 +47,7 @@ namespace PelvaDex
         /// shrunk.
         /// </summary>
         public string[] ActiveCroup;
-        private string OldWallpaper;    
+        private string _OldWallpaper;    
         #endregion
         private string _CurrentGroup;
         /// <summary>
@@ -153,13 +153,13 @@ namespace PelvaDex
         /// Path of the wallpaper that was set before the current one. The "return wallpaper" button
         /// is enabled only while this is not empty.
         /// </summary>
-        public string _OldWallpaper
+        public string OldWallpaper
         {
-            get { return OldWallpaper; }
+            get { return _OldWallpaper; }
             set
             {
-                OldWallpaper = value;
-                if (OldWallpaper == "")
+                _OldWallpaper = value;
+                if (_OldWallpaper == "")
                 {
                     barButtonItem16.Enabled = false;
                     return;
@@ -1680,14 +1680,14 @@ namespace PelvaDex
         }
          #region Вернуть обои назад
         /// <summary>
-        /// Swaps the current and previous wallpaper: WallPaper and _OldWallpaper change places.
+        /// Swaps the current and previous wallpaper: WallPaper and OldWallpaper change places.
         /// </summary>
         private void barButtonItem16_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            WallpaperChange(this._OldWallpaper);
+            WallpaperChange(this.OldWallpaper);
             string Current = WallPaper;
-            WallPaper = this._OldWallpaper;
-            this._OldWallpaper = Current;
+            WallPaper = this.OldWallpaper;
+            this.OldWallpaper = Current;
         }
         #endregion
         #region Случайные обои
@@ -1757,7 +1757,7 @@ namespace PelvaDex
                             {
                                 // The path currently set is remembered before it is replaced, so
                                 // that the "return wallpaper" button can restore it.
-                                this._OldWallpaper = this.WallPaper;
+                                this.OldWallpaper = this.WallPaper;
                                 WallPaper = Encoding.Default.GetString(Patch, 0, Patch.Length);
                             }
                             Len2 = 0;
@@ -1808,7 +1808,7 @@ namespace PelvaDex
                                 byte[] Patch = BR.ReadBytes(Len2);
                                 if (i == 1)
                                 {
-                                    this._OldWallpaper = this.WallPaper;
+                                    this.OldWallpaper = this.WallPaper;
                                     WallPaper = Encoding.Default.GetString(Patch, 0, Patch.Length);
                                 }
                                

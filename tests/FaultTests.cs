@@ -70,9 +70,9 @@ namespace PelvaDex.Tests
             }
 
             Form.DeleteItem(1);
-            Form._OldWallpaper = "";
+            Form.OldWallpaper = "";
             Call(Form, "WallpaperLoad");
-            Assert.Equal("", Form._OldWallpaper);
+            Assert.Equal("", Form.OldWallpaper);
         }
 
         [Fact]

@@ -78,7 +78,7 @@ namespace PelvaDex.Tests
             {
                 Call(Form, "barButtonItem16_ItemClick", null, null);
                 Assert.Equal(now, Get<string>(Form, "WallPaper"));
-                Assert.Equal(now == first ? second : first, Form._OldWallpaper);
+                Assert.Equal(now == first ? second : first, Form.OldWallpaper);
             }
         }
 
