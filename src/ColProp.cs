@@ -211,7 +211,7 @@ namespace PelvaDex
             labelControl5.Text = _Coll.CountItems.ToString();
             checkEdit1.Checked = _Coll.ColActive;
             checkEdit2.Checked = _Coll.Monitoring;
-            textEdit2.Text = _Coll._FolderMonitoring;
+            textEdit2.Text = _Coll.FolderMonitoring;
         }
 
         //Обзор
@@ -266,7 +266,7 @@ namespace PelvaDex
             }
             _Coll.ColActive = checkEdit1.Checked;
             _Coll.Monitoring = checkEdit2.Checked;
-            _Coll._FolderMonitoring = textEdit2.Text.Trim();
+            _Coll.FolderMonitoring = textEdit2.Text.Trim();
             _Coll.InsertOptoins();
             _Coll.Reload();
             Close();

@@ -26,7 +26,7 @@ namespace PelvaDex
         private Boolean _ColActive;
         private Boolean _PodPapki;
         private Boolean _Monitoring;
-        public String FolderMonitoring;
+        private String _FolderMonitoring;
         String[] InsertImagesPatch;
         FileSystemWatcher fileSystemWatcher1;
         Timer timer1;
@@ -197,15 +197,15 @@ namespace PelvaDex
                 _Monitoring = value;
             }
         }
-        public String _FolderMonitoring
+        public String FolderMonitoring
         {
             get
             {
-                return FolderMonitoring;
+                return _FolderMonitoring;
             }
             set
             {
-                FolderMonitoring = value;
+                _FolderMonitoring = value;
             }
         }
 
@@ -227,7 +227,7 @@ namespace PelvaDex
             fs.Position = fs.Position + 8 ;
 
             // The path length must agree with what Reload reads back from offset 32.
-            byte[] path = System.Text.Encoding.Default.GetBytes(_FolderMonitoring);
+            byte[] path = System.Text.Encoding.Default.GetBytes(FolderMonitoring);
             // The records follow the stored path directly. A longer path moves them on by the
             // difference, and every live index offset with them; a shorter one leaves a gap.
             int dlina = (int)br.ReadUInt64();
