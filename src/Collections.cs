@@ -373,7 +373,7 @@ namespace PelvaDex
         private void fileSystemWatcher1_Created(object sender, FileSystemEventArgs e)
         {
             timer1.Start();
-            ArRes(e.FullPath);//проверяем, треьует ли файл добавления
+            AddPendingImages(e.FullPath);//проверяем, треьует ли файл добавления
         }
 
         /// <summary>
@@ -381,7 +381,7 @@ namespace PelvaDex
         /// Only files directly inside that folder are checked, not subfolders. Extensions are
         /// compared in lower case.
         /// </summary>
-        private void ArRes(String Patch)
+        private void AddPendingImages(String Patch)
         {
             FileInfo insert = new FileInfo(Patch);
             switch (insert.Extension.ToLower())
