@@ -1418,9 +1418,8 @@ namespace PelvaDex
             // set before the handler runs, the reverse of Back.
             if (hScrollBar1.Value < (hScrollBar1.Maximum - hScrollBar1.LargeChange))
             {
-                ScrollEventType scType = ScrollEventType.ThumbPosition;
                 hScrollBar1.Value += 128;
-                ScrollEventArgs sc = new ScrollEventArgs(scType, hScrollBar1.Value);
+                ScrollEventArgs sc = new ScrollEventArgs(ScrollEventType.ThumbPosition, hScrollBar1.Value);
                 hScrollBar1_Scroll(null, sc);
 
                 if (pictureEdit1.Image != null)
