@@ -1044,6 +1044,22 @@ namespace PelvaDex
             System.IO.File.Delete(Application.CommonAppDataPath + "\\Collections\\" + "Temp" + CurrentGroup);
             CurrentGroup = CurrentGroup;
         }
+        /// <summary>
+        /// Opens the picture for adding. An unreadable file is shown as an error in the progress
+        /// window and gives null, so it is skipped, as when a collection is created.
+        /// </summary>
+        private static Bitmap ReadImage(string item, UserViewForm UV)
+        {
+            try
+            {
+                return new Bitmap(item);
+            }
+            catch (Exception)
+            {
+                UV.labelControl10.Text = item + " ошибка!!!";
+                return null;
+            }
+        }
         //Добавляет изображения
         public void InsertImage(string ImagePath, SearchOption SearchOption, string Collection)
         {
@@ -1138,17 +1154,8 @@ namespace PelvaDex
                         UV.labelControl8.Text = Convert.ToString(j + 1);
                         UV.labelControl6.Text = Patches.Length.ToString();
                         #endregion
-                        Bitmap BMP;
-                        try
-                        {
-                            BMP = new Bitmap(item);
-                        }
-                        catch (Exception)
-                        {
-                            // An unreadable file is skipped, as when a collection is created.
-                            UV.labelControl10.Text = item.ToString() + " ошибка!!!";
-                            continue;
-                        }
+                        Bitmap BMP = ReadImage(item, UV);
+                        if (BMP == null) continue;
                         if (FilterHeidthEnable == true)
                         {
                             if (FilterWidthEnable == true)
@@ -1223,17 +1230,8 @@ namespace PelvaDex
                 UV.labelControl8.Text = Convert.ToString(j + 1);
                 UV.labelControl6.Text = ImagesPatch.Length.ToString();
                 #endregion
-                Bitmap BMP;
-                try
-                {
-                    BMP = new Bitmap(item);
-                }
-                catch (Exception)
-                {
-                    // An unreadable file is skipped, as when a collection is created.
-                    UV.labelControl10.Text = item.ToString() + " ошибка!!!";
-                    continue;
-                }
+                Bitmap BMP = ReadImage(item, UV);
+                if (BMP == null) continue;
                 if (FilterHeidthEnable == true)
                 {
                     if (FilterWidthEnable == true)
